@@ -12,5 +12,65 @@ namespace BadApple.Properties
                 return defaultInstance;
             }
         }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("5")]
+        public int InterpolationMode
+        {
+            get
+            {
+                return ((int)(this["InterpolationMode"]));
+            }
+            set
+            {
+                this["InterpolationMode"] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        public int omakecode
+        {
+            get
+            {
+                return ((int)(this["omakecode"]));
+            }
+            set
+            {
+                this["omakecode"] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string bgm
+        {
+            get
+            {
+                return ((string)(this["bgm"]));
+            }
+            set
+            {
+                this["bgm"] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        public int omakebgm
+        {
+            get
+            {
+                return ((int)(this["omakebgm"]));
+            }
+            set
+            {
+                this["omakebgm"] = value;
+            }
+        }
     }
 }
