@@ -474,6 +474,7 @@ namespace BadApple
             {
                 this.bgmFile.Text = fl.FileName;
             }
+            fl.Dispose();
         }
 
         /// <summary>
