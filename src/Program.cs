@@ -22,7 +22,7 @@ namespace BadApple
         /// <param name="omakecode">おまけ(1で「出来なかった」で実行)</param>
         /// <param name="bgm">BGMファイルのパス</param>
         /// <param name="omakebgm">おまけ(0以外で透過なし)</param>
-        public static void loadDownloadList(ref int InterpolationMode, ref int omakecode, ref string bgm, ref int omakebgm)
+        public static void loadSetting(ref int InterpolationMode, ref int omakecode, ref string bgm, ref int omakebgm)
         {
             InterpolationMode = Settings.Default.InterpolationMode;
             omakecode = Settings.Default.omakecode;

@@ -346,7 +346,7 @@ namespace BadApple
             string bgm = "";
 
             // 設定の読込
-            Program.loadDownloadList(ref InterpolationMode, ref omakecode, ref bgm, ref omakebgm);
+            Program.loadSetting(ref InterpolationMode, ref omakecode, ref bgm, ref omakebgm);
             // Codes 0 to 5 map to the radio buttons in the same order that button1_Click writes
             // them, so both methods must change together. Any unknown code falls back to Default.
             switch (InterpolationMode)
