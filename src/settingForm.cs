@@ -8,7 +8,7 @@ namespace BadApple
         /// <summary>
         /// 必要なデザイナ変数です。
         /// </summary>
-        private System.ComponentModel.IContainer components;
+        private System.ComponentModel.IContainer components = null;
 
         /// <summary>
         /// 使用されているリソースに後処理を実行します。
